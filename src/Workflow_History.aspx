@@ -1,5 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="app-frame.master" AutoEventWireup="true"
-    CodeFile="Workflow_History.aspx.cs" Inherits="app_frame_Default2"
+    CodeFile="Default2.aspx.cs" Inherits="app_frame_Default2"
     EnableEventValidation="false" Title="MaxBlox" %>
 
 <%@ Register TagPrefix="uc1" TagName="menu" Src="menu.inc" %>

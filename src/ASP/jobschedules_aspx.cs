@@ -14,7 +14,7 @@ namespace ASP
     /// base type.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class jobschedules_aspx : global::app_frame_help, System.Web.IHttpHandler 
+    public class jobschedules_aspx : global::app_frame_help, System.Web.IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
         /// <summary>
         /// Shared by all instances of the page type. It is set once the string resource and file
