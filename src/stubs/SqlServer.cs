@@ -13,6 +13,8 @@ using System.Web;
 public static class SqlServer
 {
     static readonly Regex top = new Regex(@"\bselect\s+top\s+(\d+)\s+", RegexOptions.IgnoreCase);
+    static readonly ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["site"];
+    static readonly DbProviderFactory factory = DbProviderFactories.GetFactory(settings.ProviderName);
 
     static SqlServer()
     {
@@ -22,9 +24,7 @@ public static class SqlServer
 
     public static DataTable Query(string sql, params object[] values)
     {
-        ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["site"];
-        DbProviderFactory factory = DbProviderFactories.GetFactory(settings.ProviderName);
-        using (DbConnection connection = Open(factory, settings))
+        using (DbConnection connection = Open())
         {
             DbDataAdapter adapter = factory.CreateDataAdapter();
             adapter.SelectCommand = Command(connection, sql, values);
@@ -36,14 +36,13 @@ public static class SqlServer
 
     public static int Execute(string sql, params object[] values)
     {
-        ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["site"];
-        using (DbConnection connection = Open(DbProviderFactories.GetFactory(settings.ProviderName), settings))
+        using (DbConnection connection = Open())
         {
             return Command(connection, sql, values).ExecuteNonQuery();
         }
     }
 
-    static DbConnection Open(DbProviderFactory factory, ConnectionStringSettings settings)
+    static DbConnection Open()
     {
         DbConnection connection = factory.CreateConnection();
         connection.ConnectionString = settings.ConnectionString;
