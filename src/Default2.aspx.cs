@@ -518,6 +518,8 @@ public partial class app_frame_Default2 : System.Web.UI.Page
     {
         this.Table1.Rows.Clear();
         hf_Count.Value = "0";
+        dsWorkflow.Tables.Remove("sy_workflow_history");
+        getHistorytoShow();
         loadHistory(dsWorkflow.Tables["sy_workflow_history"]);
     }
 
@@ -525,6 +527,8 @@ public partial class app_frame_Default2 : System.Web.UI.Page
     {
         this.Table1.Rows.Clear();
         hf_Count.Value = "0";
+        dsWorkflow.Tables.Remove("sy_workflow_history");
+        getHistorytoShow();
         loadHistory(dsWorkflow.Tables["sy_workflow_history"]);
     }
 

@@ -56,20 +56,24 @@ public class WorkflowHistoryTests
     }
 
     [Fact]
-    public void TheRulesetAndStatusDropDownsFilterTheList()
+    public void TheRulesetAndStatusDropDownsFilterTheListFromItsFirstPage()
     {
         Site.Sql("insert into sy_workflow_ruleset values ('rs3', 'Unused')");
-        History(1, "rs1", "Pending", "2026-12-01 08:00:00");
-        History(2, "rs1", "Approved", "2026-12-01 09:00:00");
-        History(3, "rs2", "Pending", "2026-12-01 10:00:00");
+        for (int i = 1; i <= 10; i++)
+            History(i, "rs1", i % 2 == 0 ? "Approved" : "Pending", "2026-12-01 " + i.ToString("00") + ":00:00");
+        History(11, "rs2", "Pending", "2026-12-01 11:00:00");
         Site site = Site.SignedIn(Site.Admin);
         Site.Page page = site.Get(Screen);
 
         Assert.Equal(new[] { "--All--", "Leave approval", "Purchase" }, page.Options("ddlRuleset"));
         Assert.Equal(new[] { "--All--", "Approved", "Pending" }, page.Options("ddlStatus"));
-        Assert.Equal(new[] { "comment 2", "comment 1" }, Comments(Post(site, page, "ddlRuleset", "rs1")));
+        page.Fields[Site.Prefix + "hf_Count"] = "1";
+        page = Post(site, page, "ddlRuleset", "rs1");
+        Assert.Contains("Showing 1 to 8 of 10", page.Html);
+        Assert.Equal(Enumerable.Range(3, 8).Reverse().Select(i => "comment " + i), Comments(page));
         page = site.Get(Screen);
-        Assert.Equal(new[] { "comment 3", "comment 1" }, Comments(Post(site, page, "ddlStatus", "Pending")));
+        Assert.Equal(new[] { "comment 11", "comment 9", "comment 7", "comment 5", "comment 3", "comment 1" },
+            Comments(Post(site, page, "ddlStatus", "Pending")));
     }
 
     [Fact]
