@@ -222,6 +222,10 @@ public partial class app_frame_Default2 : System.Web.UI.Page
             hf_records.Value = HDD.GetColumnValue(sqlHis);
             int iMaxTotalCount = Int32.Parse(hf_records.Value) / GlobalValues.intNoOfRecordsPerPage;
             hf_Total.Value = iMaxTotalCount.ToString();
+            if (iMaxTotalCount > 0 && Int32.Parse(hf_records.Value) % GlobalValues.intNoOfRecordsPerPage == 0 && hf_Count.Value == hf_Total.Value)
+            {
+                hf_Count.Value = (iMaxTotalCount - 1).ToString();
+            }
 
             sqlHis = "select top " + getNumberOfRecords() + " * from sy_workflow_history";
             if (titleQuery != "")

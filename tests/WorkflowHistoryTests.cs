@@ -95,6 +95,14 @@ public class WorkflowHistoryTests
         Assert.Equal(new[] { "comment 4", "comment 3", "comment 2", "comment 1" }, Comments(page));
         page = Post(site, page, "hf_Count", "0");
         Assert.Contains("Showing 1 to 8 of 20", page.Html);
+
+        // With no remainder, Last() lands one past the last full page: that page is shown, with Next disabled.
+        Site.Sql("delete from sy_workflow_history where created_at > '2026-12-01 16:00:00'");
+        page = site.Get(Screen);
+        page = Post(site, page, "hf_Count", page.Fields[Site.Prefix + "hf_Total"]);
+        Assert.Contains("Showing 9 to 16 of 16", page.Html);
+        Assert.Equal(Enumerable.Range(1, 8).Reverse().Select(i => "comment " + i), Comments(page));
+        Assert.Contains("Images/front_disabled.gif", page.Html);
     }
 
     [Fact]
