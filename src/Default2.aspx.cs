@@ -40,15 +40,12 @@ public partial class app_frame_Default2 : System.Web.UI.Page
             Response.Redirect(objSecure.SessionExpiryURL);
         }
         // Page authentication
-        if (Request.QueryString["mn"] != null)
+        if (Request.QueryString["mn"] == null || !objSecure.checkObjectMenuAccess(Request.QueryString["mn"]))
         {
-            if (!objSecure.checkObjectMenuAccess(Request.QueryString["mn"]))
-            {
-                tblcontrols.Visible = false;
-                lblmessage.Text = wrapItAsMessage("<img src=\"Images/info.gif\" alt=\"\"></img>&nbsp;You do not have sufficient access permission."
-                    , true);
-                return;
-            }
+            tblcontrols.Visible = false;
+            lblmessage.Text = wrapItAsMessage("<img src=\"Images/info.gif\" alt=\"\"></img>&nbsp;You do not have sufficient access permission."
+                , true);
+            return;
         }
 
         //init class variables

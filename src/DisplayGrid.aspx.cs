@@ -16,7 +16,7 @@ public partial class DisplayGrid : System.Web.UI.Page
         security objSecure = new security();
         if (Session["userid"] == null || Session["userid"].ToString() == "")
             Response.Redirect(objSecure.SessionExpiryURL);
-        if (Request.QueryString["mn"] != null && !objSecure.checkObjectMenuAccess(Request.QueryString["mn"]))
+        if (Request.QueryString["mn"] == null || !objSecure.checkObjectMenuAccess(Request.QueryString["mn"]))
         {
             lnkAdd.Visible = false;
             lblmessage.Text = "<div class=\"mbErrorMessage\">You do not have sufficient access permission.</div>";

@@ -37,6 +37,8 @@ public partial class app_frame_Default2 : System.Web.UI.Page
     protected void ddlStatus_SelectedIndexChanged(object sender, EventArgs e)
     {
         // When the status dropdown selection changes, this event is to be called.
+        if (return_connect == 0)
+            return;
 
         wHistory.MakeInstanceCall();
         // Both handlers repeat the same sequence: MakeInstanceCall first, then UI_Display. Keep
@@ -46,6 +48,8 @@ public partial class app_frame_Default2 : System.Web.UI.Page
     protected void ddlRuleset_SelectedIndexChanged(object sender, EventArgs e)
     {
         // When the ruleset dropdown selection changes, this event is to be called.
+        if (return_connect == 0)
+            return;
 
         wHistory.MakeInstanceCall();
         UI_Display();

@@ -161,6 +161,8 @@ public class JobScheduleTests
         Assert.Contains("You do not have sufficient access permission.", page.Text("lbl_message"));
         Assert.DoesNotContain("tblcontrols", page.Html);
 
+        Assert.Contains("You do not have sufficient access permission.", bob.Get("DisplayGrid.aspx?pgs_id=ps_job_schedules").Text("lblmessage"));
+
         page = bob.Get(Form);
         Assert.DoesNotContain("lookup_owner_id", page.Html);
         Assert.Contains("disabled=\"disabled\" id=\"ctl00_ContentPlaceHolder3_txt_p_job_schedules_owner_id\"", page.Html);

@@ -125,6 +125,9 @@ public class WorkflowHistoryTests
         Site.Page page = Site.SignedIn("b0b0b0b0b0b0b0b0").Get(Screen);
         Assert.Contains("You do not have sufficient access permission.", page.Text("lblmessage"));
         Assert.DoesNotContain("comment 1", page.Html);
+        page = Site.SignedIn("b0b0b0b0b0b0b0b0").Get("Workflow_History.aspx");
+        Assert.Contains("You do not have sufficient access permission.", page.Text("lblmessage"));
+        Assert.DoesNotContain("comment 1", page.Html);
 
         page = new Site().Get(Screen);
         Assert.Equal(HttpStatusCode.Found, page.Status);
