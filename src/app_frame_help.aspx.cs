@@ -124,7 +124,7 @@ public class app_frame_help : System.Web.UI.Page
     {
         if (!IsPostBack)
         {
-            hfRequestURL.Value = "DisplayGrid.aspx?pgs_id=" + Request.QueryString["pgs_id"].ToString() + "&mn=" + Request.QueryString["mn"].ToString();
+            hfRequestURL.Value = "DisplayGrid.aspx?pgs_id=" + HttpUtility.UrlEncode(Request.QueryString["pgs_id"].ToString()) + "&mn=" + HttpUtility.UrlEncode(Request.QueryString["mn"].ToString());
         }
     }
     private string getSeqNumber()
@@ -302,6 +302,7 @@ public class app_frame_help : System.Web.UI.Page
         }
         else
         {
+            lblHeader.Text = "Job Scheduler - Edit";
             btnUpdate.Visible = true;
             btnSave.Visible = false;
         }
@@ -483,7 +484,7 @@ public class app_frame_help : System.Web.UI.Page
     {
         try
         {
-            return hfRequestURL.Value;
+            return hfRequestURL.Value.StartsWith("DisplayGrid.aspx?") ? hfRequestURL.Value : "";
         }
         catch (Exception err)
         {

@@ -61,6 +61,11 @@ public class JobScheduleTests
         Assert.Matches("^[0-9a-f]{16}$", row["af_row_id"].ToString());
         Assert.Contains("1000", site.Get(Grid).Rows("Grid_Row\\d").Single());
         Assert.Contains("value=\"1001\" name=\"" + Field + "jb_sch_id\"", site.Get(Form).Html);
+
+        string form = Form.Replace("mnu_job_schedules", "jobs%26more");
+        page = site.Get(form);
+        page.Fields[Field + "jb_sch_time"] = "12-20-2026 10:30:00";
+        Assert.EndsWith("/" + Grid.Replace("mnu_job_schedules", "jobs%26more"), Save(site, form, page).Location);
     }
 
     [Fact]
