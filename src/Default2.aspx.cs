@@ -616,7 +616,7 @@ public partial class app_frame_Default2 : System.Web.UI.Page
         {
             string sqlpageset = _db.GetColumnValue("sy_mnu", "pageset_id", "menu_id='" + Request.QueryString["mn"].ToString().Replace("'", "''") +
                 "'");
-            imgliteral.Text = "&nbsp;" + geticon.geticontextfrompageset(sqlpageset, 2).ToString() + "&nbsp;";
+            imgliteral.Text = "&nbsp;" + geticon.geticontextfrompageset(sqlpageset, PageIcons.ImageType.Small).ToString() + "&nbsp;";
         }
         catch (Exception ex)
         {
